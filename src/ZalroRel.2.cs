@@ -7,7 +7,6 @@ using NinjaTrader.Cbi;
 using NinjaTrader.Data;
 using NinjaTrader.Gui;
 using NinjaTrader.Gui.Chart;
-using NinjaTrader.Gui.SuperDom;
 using NinjaTrader.Gui.Tools;
 using Gui = NinjaTrader.Gui.Chart;
 
@@ -644,6 +643,48 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
 
             panelActive = true;
 
+        }
+
+        public void RemoveWPFControls()
+        {
+            // Undoes InsertWPFControls: with nothing inserted there is nothing to take out.
+            if (!panelActive)
+                return;
+
+            chartTraderGrid.Children.Remove(upperButtonsGrid);
+            chartTraderGrid.Children.Remove(lowerButtonsGrid);
+            chartTraderGrid.Children.Remove(middleButtonGrid);
+
+            chartTraderGrid.RowDefinitions.Remove(addedRow1);
+            chartTraderGrid.RowDefinitions.Remove(addedRow2);
+            chartTraderGrid.RowDefinitions.Remove(addedRow3);
+
+            panelActive = false;
+        }
+
+        private bool TabSelected()
+        {
+            // This indicator's tab is the one whose chart is its ChartControl; it counts only while
+            // it is the window's selected tab.
+            foreach (TabItem tab in chartWindow.MainTabControl.Items)
+            {
+                chartTab = tab.Content as ChartTab;
+                if (chartTab != null && chartTab.ChartControl == ChartControl)
+                {
+                    tabItem = tab;
+                    return tabItem == chartWindow.MainTabControl.SelectedItem;
+                }
+            }
+            return false;
+        }
+
+        private void TabChangedHandler(object sender, SelectionChangedEventArgs e)
+        {
+            // The buttons stand in the chart trader only while this indicator's tab is selected.
+            if (TabSelected())
+                InsertWPFControls();
+            else
+                RemoveWPFControls();
         }
         #endregion
     }

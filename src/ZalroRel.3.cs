@@ -8,7 +8,6 @@ using NinjaTrader.Cbi;
 using NinjaTrader.Data;
 using NinjaTrader.Gui;
 using NinjaTrader.Gui.Chart;
-using NinjaTrader.Gui.NinjaScript;
 using NinjaTrader.NinjaScript;
 using NinjaTrader.NinjaScript.DrawingTools;
 using NinjaTrader.NinjaScript.Indicators;
@@ -621,6 +620,40 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
 				}
 			}
 		}
+
+		#region Tick Range and Bar Numbers
+		/// <summary>
+		/// Keeps the high and low of each primary bar and, where the bar spans at least RangeSize
+		/// ticks, writes its size in ticks TickOffset ticks above its high. For example, a high of
+		/// 101.00, a low of 99.50 and a tick of 0.25 give 6, drawn at 103.00 with an offset of 8.
+		/// </summary>
+		private void DrawTickRange()
+		{
+			if (BarsInProgress != 0)
+				return;
+
+			dTickRangeHigh = High[0];
+			dTickRangeLow = Low[0];
+			// Rounding takes the floating point error out of the division, so a whole number of
+			// ticks is not counted one short.
+			int nRangeTicks = (int)Math.Round((dTickRangeHigh - dTickRangeLow) / TickSize);
+
+			// The tag carries the bar number, so each bar keeps its own label.
+			if (nRangeTicks >= nRangeSize)
+				Draw.Text(this, "TickRange" + CurrentBar, false, nRangeTicks.ToString(), 0, dTickRangeHigh + nTickOffset * TickSize, 0, pPatternTextColor, fBarFontTickRange, TextAlignment.Center, Brushes.Transparent, Brushes.Transparent, 0);
+		}
+
+		/// <summary>
+		/// Writes the running bar number nBarOffSet ticks below the bar's low, or above its high
+		/// when bInvertNumbers is set, then counts it up for the next bar.
+		/// </summary>
+		private void PaintBarNumbers()
+		{
+			double dNumberPrice = bInvertNumbers ? High[0] + nBarOffSet * TickSize : Low[0] - nBarOffSet * TickSize;
+			Draw.Text(this, "BarNumber" + CurrentBar, false, nNumber.ToString(), 0, dNumberPrice, 0, pBarNumberColor, fBarFont, TextAlignment.Center, Brushes.Transparent, Brushes.Transparent, 0);
+			nNumber++;
+		}
+		#endregion
 
 	}
 }

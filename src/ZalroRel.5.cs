@@ -18,6 +18,15 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
 	{
   		#region ZalroRel Properties               
 		#region Strategy Contracts
+		#region Account
+		/// <summary>
+		/// The six order buttons trade the account whose name matches this one exactly; with no
+		/// such account, none is found when the data is loaded.
+		/// </summary>
+		[Display(Name="Account Name", GroupName = "Misc", Order=1)]
+		public string AccountName
+		{ get; set; }
+		#endregion
 		#region Scalp Strategy
 		/// <summary>
 		/// Each contract count is clamped to at least 1 by its setter, so a zero or negative value
@@ -629,5 +638,16 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
         public Series<double> SwingHigh { get { return Values[25]; } }
 		#endregion
 		#endregion
+	}
+
+	/// <summary>
+	/// The ATR zone whose price the ATR entry buttons take as their stop price.
+	/// </summary>
+	public enum eScalpTraderOptions1
+	{
+		ZONE1,
+		ZONE2,
+		ZONE3,
+		CONTINUATION
 	}
 }

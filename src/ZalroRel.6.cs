@@ -10,7 +10,6 @@ using NinjaTrader.Gui;
 using NinjaTrader.Gui.Tools;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
-using NinjaTrader.Core.FloatingPoint;
 using NinjaTrader.NinjaScript.DrawingTools;
 using System.IO;
 using System.Collections.Generic;
@@ -27,6 +26,25 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
         bool MatchesAccountName(Account a) { return a.Name == AccountName; }
         void CreateControls() { CreateWPFControls(); }
         void DisposeControls() { DisposeWPFControls(); }
+
+        /// <summary>
+        /// The account handlers attached in DataLoaded each print one line to the output window,
+        /// which DataLoaded clears for them.
+        /// </summary>
+        private void OnOrderUpdate(object sender, OrderEventArgs e)
+        {
+            Print("Order " + e.Order.Name + ": " + e.Order.OrderAction + " " + e.Order.Quantity + " at " + e.Order.StopPrice + ", " + e.OrderState);
+        }
+
+        private void OnExecutionUpdate(object sender, ExecutionEventArgs e)
+        {
+            Print("Execution: " + e.Quantity + " at " + e.Price);
+        }
+
+        private void OnPositionUpdate(object sender, PositionEventArgs e)
+        {
+            Print("Position " + e.Instrument.Name + ": " + e.Quantity);
+        }
 
         public int nSeriesIAverageTrueRange = 1;
         public int nSeriesIAverageTrueRange0 = 999;
@@ -678,5 +696,17 @@ namespace NinjaTrader.NinjaScript.Indicators
 		public int Period
 		{ get; set; }
 		#endregion
+	}
+
+	public partial class Indicator
+	{
+		/// <summary>
+		/// The SMA of input over period bars, called from another indicator. The same input and
+		/// period give back the same instance, brought up to the input's current bar.
+		/// </summary>
+		public SMA SMA(ISeries<double> input, int period)
+		{
+			return NestedIndicator<SMA>(input, s => s.Period == period, s => s.Period = period);
+		}
 	}
 }

@@ -6,13 +6,10 @@ using System.Linq;
 using System.Windows.Media;
 using System.Xml.Serialization;
 using NinjaTrader.Cbi;
-using NinjaTrader.Core.FloatingPoint;
 using NinjaTrader.Data;
 using NinjaTrader.Gui;
 using NinjaTrader.Gui.Chart;
-using NinjaTrader.Gui.SuperDom;
 using NinjaTrader.Gui.Tools;
-using NinjaTrader.Gui.Chart.ChartTrader.QuantityUI;
 using NinjaTrader.NinjaScript;
 using NinjaTrader.NinjaScript.DrawingTools;
 using NinjaTrader.Core;
@@ -403,9 +400,9 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN{
 				nSeriesIAverageTrueRange0 = 999;
 				if (bUseSpecifiedTimeFrame)
 				{
-					// nBarsInProgress = 1 does not match the index of the series added on the next
-					// line, because two or more series are already added above.
-					nBarsInProgress = 1;
+					// Series 1 and 2 are always added above, and series 3 to 5 too when the spider
+					// series are, so the series added on the next line is series 3 or 6.
+					nBarsInProgress = bShowSpider && tChartTimeFrameInMinutes <= 5 ? 6 : 3;
 					AddDataSeries(BarsPeriodType.Minute, nTimeFrameInMinutes);
 				}
 				else
@@ -423,7 +420,7 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN{
 				Plots[9].Brush											= bZone3Color;
 				Plots[9].DashStyleHelper								= eZone3LineStyle;
 				Plots[9].Width											= nZone3LineWidth;
-				Plots[10].DashStyleHelper								= eZone1LineStyle;
+				Plots[10].DashStyleHelper								= eTrailingStopLineStyle;
 				Plots[10].Width											= nTrailingStopLineWidth;
 				Plots[11].Brush											= bSwingRangeColor;
 				Plots[11].DashStyleHelper								= eSwingRangeLineStyle;
