@@ -13,17 +13,39 @@ namespace NinjaTrader.Gui.Chart
 	}
 
 	/// <summary>
-	/// A chart window: its tabs, each showing one chart.
+	/// A chart window: its tabs, each showing one chart, and beside them its chart trader.
 	/// </summary>
 	public class Chart : Window
 	{
 		public Chart()
 		{
+			// The platform's application holds the resources that chart trader buttons use.
+			Application application = Application.Current ?? new Application();
+			application.Resources["MarginBase"] = 4.0;
+			application.Resources["BasicEntryButton"] = new Style(typeof(Button));
+
 			MainTabControl = new TabControl();
-			Content = MainTabControl;
+			ChartTrader chartTrader = new ChartTrader { Name = "ChartWindowChartTraderControl" };
+			Grid layout = new Grid();
+			layout.ColumnDefinitions.Add(new ColumnDefinition());
+			layout.ColumnDefinitions.Add(new ColumnDefinition { Width = GridLength.Auto });
+			Grid.SetColumn(chartTrader, 1);
+			layout.Children.Add(MainTabControl);
+			layout.Children.Add(chartTrader);
+			Content = layout;
 		}
 
 		public TabControl MainTabControl { get; private set; }
+
+		/// <summary>
+		/// Host: shows the chart given in a new tab of this window and returns the tab.
+		/// </summary>
+		public TabItem AddChartTab(ChartControl chartControl)
+		{
+			TabItem tab = new TabItem { Content = new ChartTab { ChartControl = chartControl } };
+			MainTabControl.Items.Add(tab);
+			return tab;
+		}
 
 		/// <summary>
 		/// The first element in the window with the name given, or null.
@@ -48,9 +70,13 @@ namespace NinjaTrader.Gui.Chart
 	/// <summary>
 	/// The content of a chart window's tab: the chart that it shows.
 	/// </summary>
-	public class ChartTab
+	public class ChartTab : Decorator
 	{
-		public ChartControl ChartControl { get; set; }
+		public ChartControl ChartControl
+		{
+			get { return Child as ChartControl; }
+			set { Child = value; }
+		}
 	}
 
 	/// <summary>
