@@ -41,6 +41,9 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
             // the indicator's own context, not in the WPF click thread.
             TriggerCustomEvent(o =>
             {
+                if (myAccount == null)
+                    return;
+
                 Order myEntryOrder1 = null;
                 myEntryOrder1 = myAccount.CreateOrder(
                     Instrument,
@@ -72,6 +75,9 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
             ChartControl.InvalidateVisual();
             TriggerCustomEvent(o =>
             {
+                if (myAccount == null)
+                    return;
+
                 Order myEntryOrder1 = null;
                 // Buy stop at the DEV value of the current bar; the name "Entry" is shared by all
                 // six buttons.
@@ -101,6 +107,9 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
             new SimpleFont("Arial", 25), Brushes.Transparent, Brushes.Transparent, 100);
             TriggerCustomEvent(o =>
             {
+                if (myAccount == null)
+                    return;
+
                 Order myEntryOrder1 = null;
                 myEntryOrder1 = myAccount.CreateOrder(
                     Instrument,
@@ -373,6 +382,9 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
             ChartControl.InvalidateVisual();
             TriggerCustomEvent(o =>
             {
+                if (myAccount == null)
+                    return;
+
                 Order myEntryOrder2 = null;
 
                 // Only the selected zone option sets the price; if eZoneOption matches none of
@@ -423,6 +435,9 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
             new SimpleFont("Arial", 25), Brushes.Transparent, Brushes.Transparent, 100);
             TriggerCustomEvent(o =>
             {
+                if (myAccount == null)
+                    return;
+
                 Order myEntryOrder2 = null;
 
                 if (eZoneOption == eScalpTraderOptions1.ZONE1)
@@ -598,22 +613,22 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
 
             // Each handler is detached from its own button so the buttons no longer call into this
             // indicator once disposed.
-            if (buttonsArray[0] != null)
+            if (buttonsArray != null)
                 buttonsArray[0].Click -= Button1Click;
 
-            if (buttonsArray[0] != null)
+            if (buttonsArray != null)
                 buttonsArray[1].Click -= Button2Click;
 
-            if (buttonsArray[0] != null)
+            if (buttonsArray != null)
                 buttonsArray[2].Click -= Button3Click;
 
-            if (buttonsArray[0] != null)
+            if (buttonsArray != null)
                 buttonsArray[3].Click -= Button4Click;
 
-            if (buttonsArray[0] != null)
+            if (buttonsArray != null)
                 buttonsArray[4].Click -= Button5Click;
 
-            if (buttonsArray[0] != null)
+            if (buttonsArray != null)
                 buttonsArray[5].Click -= Button6Click;
 
             RemoveWPFControls();

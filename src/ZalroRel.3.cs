@@ -22,10 +22,13 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
 		/// <summary>
 		/// Runs once per update on every series; series 0 is the chart, 1 and 2 feed the fast and
 		/// base midlines, 3 to 5 feed the spider lines. Almost all work happens only on the first
-		/// tick of a bar, so values come from the bar that just opened.
+		/// tick of a bar; the candle colour and the ranges come from the bar that just closed.
 		/// </summary>
 		protected override void OnBarUpdate()
 		{
+			// Calculating on each tick in realtime, bar 0 holds only the first tick of the new bar
+			// here, so the bar that just closed is one bar ago; else it is bar 0.
+			nClosedBarsAgo = State == State.Realtime && Calculate != Calculate.OnBarClose ? 1 : 0;
 			if (IsFirstTickOfBar)
 			{
 				DrawTickRange();
@@ -37,7 +40,7 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
 				{
 					// A bar whose high equals its close counts as green and up-trend; any other
 					// bar, including an up bar with an upper wick, counts as down here.
-					if (High[0] == Close[0])
+					if (High[nClosedBarsAgo] == Close[nClosedBarsAgo])
 					{
 						bCandleGreen = true;
 						bCurrentFibTrendUp = true;
@@ -47,8 +50,8 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
 						bCandleGreen = false;
 						bCurrentFibTrendUp = false;
 					}
-					dHighDPIPrice = High[0];
-					dLowDPIPrice = Low[0];
+					dHighDPIPrice = High[nClosedBarsAgo];
+					dLowDPIPrice = Low[nClosedBarsAgo];
 				}
 				
 			// Change in FibTrend? Then update swing high or swing low
@@ -163,9 +166,9 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
 					if (BarsInProgress==2)
 					if (CurrentBars[2] > 5)
 					{
-						// This seeds dHigh and dLow only on the very first bar, so they always
-						// start from real prices before the trend logic widens them.
-						if (CurrentBar == 0)
+						// This seeds dHigh and dLow only on the first bar that gets this far, so
+						// they always start from real prices before the trend logic widens them.
+						if (dHigh == 0 && dLow == 0)
 						{
 							dHigh = High[0];
 							dLow = Low[0];
@@ -632,15 +635,15 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
 			if (BarsInProgress != 0)
 				return;
 
-			dTickRangeHigh = High[0];
-			dTickRangeLow = Low[0];
+			dTickRangeHigh = High[nClosedBarsAgo];
+			dTickRangeLow = Low[nClosedBarsAgo];
 			// Rounding takes the floating point error out of the division, so a whole number of
 			// ticks is not counted one short.
 			int nRangeTicks = (int)Math.Round((dTickRangeHigh - dTickRangeLow) / TickSize);
 
 			// The tag carries the bar number, so each bar keeps its own label.
 			if (nRangeTicks >= nRangeSize)
-				Draw.Text(this, "TickRange" + CurrentBar, false, nRangeTicks.ToString(), 0, dTickRangeHigh + nTickOffset * TickSize, 0, pPatternTextColor, fBarFontTickRange, TextAlignment.Center, Brushes.Transparent, Brushes.Transparent, 0);
+				Draw.Text(this, "TickRange" + CurrentBar, false, nRangeTicks.ToString(), nClosedBarsAgo, dTickRangeHigh + nTickOffset * TickSize, 0, pPatternTextColor, fBarFontTickRange, TextAlignment.Center, Brushes.Transparent, Brushes.Transparent, 0);
 		}
 
 		/// <summary>

@@ -104,6 +104,7 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN{
 		private double dATRTradePrice;
 		private int nSoundNumber;
 		private DateTime tCurrentTime;
+		private int nClosedBarsAgo;
 		private double dHighDPIPrice;
 		private double dLowDPIPrice;
 		private DateTime tEndTime;
@@ -523,10 +524,13 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN{
 
 				Order nOrder;
 
+				// myAccount is only set when an account named AccountName was found in DataLoaded;
+				// if none matched, no order is placed.
+				if (myAccount == null)
+					return;
+
 				// Buy stop-market entry at dHighPrice for nScalpContractsTraded contracts, day
 				// order, named "Entry"; the limit price is 0 because a stop-market order has none.
-				// myAccount is only set when an account named AccountName was found in DataLoaded;
-				// if none matched, this line runs against null.
 				nOrder	= myAccount.CreateOrder(Instrument, OrderAction.Buy, OrderType.StopMarket, TimeInForce.Day, nScalpContractsTraded,
 	0, dHighPrice, string.Empty, "Entry", null);
 

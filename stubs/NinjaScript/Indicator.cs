@@ -15,7 +15,7 @@ using NinjaTrader.NinjaScript.DrawingTools;
 
 namespace NinjaTrader.NinjaScript
 {
-	public enum State { SetDefaults, Configure, DataLoaded, Historical, Terminated }
+	public enum State { SetDefaults, Configure, DataLoaded, Historical, Realtime, Terminated }
 
 	public enum Calculate { OnBarClose }
 }
