@@ -545,10 +545,10 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
 					}
 					
 					// Shows the band width in ticks. For example, DEV 101, DEV1 99 and a tick of
-					// 0.25 give 8. Convert.ToInt16 rounds the value and throws if it is beyond the
-					// Int16 range.
+					// 0.25 give 8. Convert.ToInt32 rounds the value, and an Int32 holds a band of
+					// any width in ticks that a chart shows.
 					double dTickSpread = (DEV[0]-DEV1[0])/TickSize;
-					Draw.TextFixed(this, "tickspread", Convert.ToInt16(dTickSpread).ToString(), TextPosition.BottomLeft);
+					Draw.TextFixed(this, "tickspread", Convert.ToInt32(dTickSpread).ToString(), TextPosition.BottomLeft);
 					
 					// Updates Dotted Lines
 				   	if(bShowSpider)
