@@ -138,8 +138,8 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
                 //Default all quantities to zero when bars required is less than constant
                 if (CurrentBar < 2)
                 {
-                    SeriesDWildMovingAverage[0] = 0;
-                    SeriesIAverageTrueRange[0] = 0;
+                    SeriesDWilderMovingAverage[0] = 0;
+                    SeriesITrend[0] = 0;
                     nSeriesIAverageTrueRange = 0;
                     SwingRange[0] = 0;
                     // Before the third bar there is no prior bar to read, so the series are zeroed
@@ -164,10 +164,10 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
                 SeriesDTrueRange[0] = Math.Max(dHighLowPrice, Math.Max(dHighReferencePrice, dLowReferencePrice));
 
                 //Calculate Wilder moving average of the True Range
-                SeriesDWildMovingAverage[0] = SeriesDWildMovingAverage[1] + (SeriesDTrueRange[0] - SeriesDWildMovingAverage[1]) / SeriesDAverageTrueRangePeriod;
+                SeriesDWilderMovingAverage[0] = SeriesDWilderMovingAverage[1] + (SeriesDTrueRange[0] - SeriesDWilderMovingAverage[1]) / SeriesDAverageTrueRangePeriod;
 
                 //Calculate shared loss
-                dLossPrice = SeriesDAverageTrueRangeFactor * SeriesDWildMovingAverage[0];
+                dLossPrice = SeriesDAverageTrueRangeFactor * SeriesDWilderMovingAverage[0];
 
                 //Calculate up line
                 dUpPrice = Close[0] - dLossPrice;
@@ -176,26 +176,26 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
                 dDownPrice = Close[0] + dLossPrice;
 
                 //Trailing Stop logic for up line
-                SeriesDSeriesIAverageTrueRangeUp[0] = Close[1] > SeriesDSeriesIAverageTrueRangeUp[1] ? Math.Max(dUpPrice, SeriesDSeriesIAverageTrueRangeUp[1]) : dUpPrice;
+                SeriesDTrailingStopUp[0] = Close[1] > SeriesDTrailingStopUp[1] ? Math.Max(dUpPrice, SeriesDTrailingStopUp[1]) : dUpPrice;
 
                 //Plot the up line
-                dDRangeUp = SeriesDSeriesIAverageTrueRangeUp[0];
+                dDRangeUp = SeriesDTrailingStopUp[0];
 
                 //Trailing Stop logic for down line
-                SeriesDSeriesIAverageTrueRangeDown[0] = Close[1] < SeriesDSeriesIAverageTrueRangeDown[1] ? Math.Min(dDownPrice, SeriesDSeriesIAverageTrueRangeDown[1]) : dDownPrice;
+                SeriesDTrailingStopDown[0] = Close[1] < SeriesDTrailingStopDown[1] ? Math.Min(dDownPrice, SeriesDTrailingStopDown[1]) : dDownPrice;
 
                 //Plot the down line
-                dDRangeDown = SeriesDSeriesIAverageTrueRangeDown[0];
+                dDRangeDown = SeriesDTrailingStopDown[0];
 
                 //Trend direction 
-                SeriesIAverageTrueRange[0] = Close[0] > SeriesDSeriesIAverageTrueRangeDown[1] ? 1 : Close[0] < SeriesDSeriesIAverageTrueRangeUp[1] ? -1 : SeriesIAverageTrueRange[1];
+                SeriesITrend[0] = Close[0] > SeriesDTrailingStopDown[1] ? 1 : Close[0] < SeriesDTrailingStopUp[1] ? -1 : SeriesITrend[1];
                 // The trend value keeps its previous sign when the close lies between the prior
                 // down line and the prior up line, so it only ever flips on a close beyond one of
                 // the two prior trailing lines.
-                nSeriesIAverageTrueRange0 = SeriesIAverageTrueRange[0];
+                nSeriesIAverageTrueRange0 = SeriesITrend[0];
                 // The previous trend value is cached so the swing range step below can detect a
                 // flip from one sign to the other.
-                nSeriesIAverageTrueRange1 = SeriesIAverageTrueRange[1];
+                nSeriesIAverageTrueRange1 = SeriesITrend[1];
 
             }
             #endregion

@@ -59,10 +59,10 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN{
 		/// </summary>
 		private Series<double> SeriesDHighLow;
 		private Series<double> SeriesDTrueRange;
-		private Series<double> SeriesDWildMovingAverage;
-		private Series<double> SeriesDSeriesIAverageTrueRangeUp;
-		private Series<double> SeriesDSeriesIAverageTrueRangeDown;
-		private Series<int> SeriesIAverageTrueRange;
+		private Series<double> SeriesDWilderMovingAverage;
+		private Series<double> SeriesDTrailingStopUp;
+		private Series<double> SeriesDTrailingStopDown;
+		private Series<int> SeriesITrend;
 		private Series<double> SeriesDAverageTrueRange;
 
 		private double dHighLowPrice;
@@ -465,10 +465,10 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN{
 				// first. Series<T>(this) is synced to the primary bars.
 				SeriesDHighLow				= new Series<double>(this);
 				SeriesDTrueRange			= new Series<double>(this);
-				SeriesDWildMovingAverage	= new Series<double>(this);
-				SeriesDSeriesIAverageTrueRangeUp		= new Series<double>(this);
-				SeriesDSeriesIAverageTrueRangeDown		= new Series<double>(this);
-				SeriesIAverageTrueRange 	= new Series<int>(this);
+				SeriesDWilderMovingAverage	= new Series<double>(this);
+				SeriesDTrailingStopUp		= new Series<double>(this);
+				SeriesDTrailingStopDown		= new Series<double>(this);
+				SeriesITrend 	= new Series<int>(this);
 				SeriesDAverageTrueRange		= new Series<double>(this);
 			}
 			else if (State == State.Historical){
