@@ -149,17 +149,17 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
 					if (CurrentBars[1] > 5)
 					{
 						FastLine[0] = Bollinger(2,14).Middle[0];
-						dMidLine = Bollinger(2,14).Middle[0];
+						dFastMidLine = Bollinger(2,14).Middle[0];
 				
 						if (FastLine[0] > FastLine[1])
 						{			
 							PlotBrushes[0][0] = pUpTrendScalpLineColor;
-							pBrushColor = pUpTrendScalpLineColor;
+							pFastLineColor = pUpTrendScalpLineColor;
 						} 
 						else
 						{
 							PlotBrushes[0][0] = pDownTrendScalpLineColor;
-							pBrushColor = pDownTrendScalpLineColor;
+							pFastLineColor = pDownTrendScalpLineColor;
 						}
 					}
 				
@@ -179,13 +179,13 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
 				   	// sit one 14-period standard deviation above and below it, which gives the
 				   	// band used for ellipses and bar colours.
 				   	BaseLine[0]=Bollinger(2,14).Middle[0];
-						dMidLine1 = Bollinger(2,14).Middle[0];
+						dBaseMidLine = Bollinger(2,14).Middle[0];
 						dStdDev = StdDev(14)[0];
 				
-				   	DEV[0]=dStdDev + dMidLine1;
-						DEV1[0]=-1*dStdDev + dMidLine1;
+				   	DEV[0]=dStdDev + dBaseMidLine;
+						DEV1[0]=-1*dStdDev + dBaseMidLine;
 						
-						if (Close[0] > dMidLine1) 
+						if (Close[0] > dBaseMidLine) 
 						{
 							bUpTrend = true;
 							bDownTrend = false;
@@ -204,20 +204,20 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
 							if (High[0] > dHigh)
 								dHigh = High[0];
 				
-							dLow = dMidLine1;
+							dLow = dBaseMidLine;
 						}
 				
 						if (bDownTrend)
 						{
 							if (Low[0] < dLow)
 								dLow = Low[0];
-							dHigh = dMidLine1;
+							dHigh = dBaseMidLine;
 						}
 						
 						if (BaseLine[0] > BaseLine[1])
 						{
 							PlotBrushes[1][0] = pFastUpTrendLightningColor;
-							pBrushColor1 = pFastUpTrendLightningColor;
+							pBaseLineColor = pFastUpTrendLightningColor;
 							
 							// Only a colour flip draws the vertical line and starts a new
 							// extension anchor; a bar with the same colour keeps extending the
@@ -249,7 +249,7 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
 						} else
 						{
 							PlotBrushes[1][0] = eFastDownTrendBrushColor;
-							pBrushColor1 = eFastDownTrendBrushColor;
+							pBaseLineColor = eFastDownTrendBrushColor;
 							
 							if (bLastColorUp)
 							{
@@ -309,18 +309,18 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
 					if (BarsInProgress == 0)
 					{
 						// Reestablish colored Fastline after appending or editing data
-						FastLine[0] = dMidLine;
-						PlotBrushes[0][0] = pBrushColor;
-						DEV[0]=dStdDev + dMidLine1;
-						DEV1[0]=-1*dStdDev + dMidLine1;
+						FastLine[0] = dFastMidLine;
+						PlotBrushes[0][0] = pFastLineColor;
+						DEV[0]=dStdDev + dBaseMidLine;
+						DEV1[0]=-1*dStdDev + dBaseMidLine;
 					}
 					
 					if (CurrentBars[2] > 1)
 					if (BarsInProgress == 0)
 					{
 						// Reestablish colored BaseLine after appending or editing data
-						BaseLine[0] = dMidLine1;
-						PlotBrushes[1][0] = pBrushColor1;
+						BaseLine[0] = dBaseMidLine;
+						PlotBrushes[1][0] = pBaseLineColor;
 						
 						// Groups Background color with Basline
 					

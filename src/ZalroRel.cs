@@ -134,14 +134,14 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN{
 		private System.Windows.Controls.TabItem 						tabItem;
 
 		
-		private double dMidLine;
+		private double dFastMidLine;
 		private double dUpperLine;
 		private double dLowerLine;
-		private double dMidLine1;
+		private double dBaseMidLine;
 		
 		
-		private System.Windows.Media.Brush pBrushColor;		
-		private System.Windows.Media.Brush pBrushColor1;
+		private System.Windows.Media.Brush pFastLineColor;		
+		private System.Windows.Media.Brush pBaseLineColor;
 
 		private bool bUpTrend;
 		private bool bDownTrend;
