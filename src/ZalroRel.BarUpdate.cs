@@ -348,7 +348,7 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
 				
 								// Updates Dotted Lines
 					   	if(bShowSpider)
-					   	if(tChartTimeFrameInMinutes <= 5)
+					   	if(nChartTimeFrameInMinutes <= 5)
 					   	{
 					   		Spider1[0] = dSpider1;
 							Spider2[0] = dSpider2;
@@ -370,7 +370,7 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
 								if ( Open[0] < Close[0])
 								{
 						
-									nTicksAre = (DEV[0]-Low[0])/TickSize;
+									dTicksFromLine = (DEV[0]-Low[0])/TickSize;
 						
 									Draw.Ellipse(this, "BasCirc" + nEllipseCount, false, 1, DEV[0] - nEllipseTicks*TickSize,-1, DEV[0]+nEllipseTicks*TickSize, pEllipseColor, pEllipseColor, nEllipseOpacity);
 						
@@ -378,7 +378,7 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
 									{
 										Draw.Line(this,"StopBaseLine" + nEllipseCount,false,0,Low[0]-(nBaseLineTickOffset*TickSize),-5,Low[0]-(nBaseLineTickOffset*TickSize),pBaseLineStopColor,eBaseLineStyle,nBaseLineStopWidth);
 										if (bDisplayStopFont)
-										Draw.Text(this,"StopTicksFromLine" + nEllipseCount,false,((int)nTicksAre + nBaseLineTickOffset).ToString(),1,Low[0]-(nBaseLineTickOffset*TickSize),0,pBaseLineFontColor,myFont,TextAlignment.Center,Brushes.Transparent,Brushes.Transparent,0);
+										Draw.Text(this,"StopTicksFromLine" + nEllipseCount,false,((int)dTicksFromLine + nBaseLineTickOffset).ToString(),1,Low[0]-(nBaseLineTickOffset*TickSize),0,pBaseLineFontColor,myFont,TextAlignment.Center,Brushes.Transparent,Brushes.Transparent,0);
 									}
 						
 								}
@@ -392,7 +392,7 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
 										if (bDisplayRetraceEllipse)
 										{
 						
-											nTicksAre = (DEV[0]-Low[0])/TickSize;
+											dTicksFromLine = (DEV[0]-Low[0])/TickSize;
 						
 											Draw.Ellipse(this, "BasCirc" + nEllipseCount, false, 1, DEV[0] - nEllipseTicks*TickSize,-1, DEV[0]+nEllipseTicks*TickSize, pEllipseRetraceColor, pEllipseRetraceColor, nEllipseOpacity);
 											Draw.TriangleUp(this,"TriAUp"+nEllipseCount,false,0,Low[0]-(1*TickSize),pEllipseRetraceColor);
@@ -401,7 +401,7 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
 											{
 												Draw.Line(this,"StopBaseLine" + nEllipseCount,false,0,Low[0]-(nBaseLineTickOffset*TickSize),-5,Low[0]-(nBaseLineTickOffset*TickSize),pBaseLineStopColor,eBaseLineStyle,nBaseLineStopWidth);
 												if (bDisplayStopFont)
-												Draw.Text(this,"StopTicksFromLine" + nEllipseCount,false,((int)nTicksAre + nBaseLineTickOffset).ToString(),1,Low[0]-(nBaseLineTickOffset*TickSize),0,pBaseLineFontColor,myFont,TextAlignment.Center,Brushes.Transparent,Brushes.Transparent,0);
+												Draw.Text(this,"StopTicksFromLine" + nEllipseCount,false,((int)dTicksFromLine + nBaseLineTickOffset).ToString(),1,Low[0]-(nBaseLineTickOffset*TickSize),0,pBaseLineFontColor,myFont,TextAlignment.Center,Brushes.Transparent,Brushes.Transparent,0);
 											}
 										}
 						
@@ -422,7 +422,7 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
 								if ( Open[0] > Close[0])
 								{
 						
-									nTicksAre = (High[0]-DEV1[0])/TickSize;
+									dTicksFromLine = (High[0]-DEV1[0])/TickSize;
 						
 									Draw.Ellipse(this, "BasCirc" + nEllipseCount, false, 1, DEV1[0] - nEllipseTicks*TickSize, -1, DEV1[0]+nEllipseTicks*TickSize, pEllipseColor, pEllipseColor, nEllipseOpacity);
 						
@@ -430,7 +430,7 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
 									{
 										Draw.Line(this,"StopBaseLine" + nEllipseCount,false,0,High[0]+(nBaseLineTickOffset*TickSize),-5,High[0]+(nBaseLineTickOffset*TickSize),pBaseLineStopColor,eBaseLineStyle,nBaseLineStopWidth);
 										if (bDisplayStopFont)
-										Draw.Text(this,"StopTicksFromLine" + nEllipseCount,false,((int)nTicksAre + nBaseLineTickOffset).ToString(),1, High[0]+(nBaseLineTickOffset*TickSize),0,pBaseLineFontColor,myFont,TextAlignment.Center,Brushes.Transparent,Brushes.Transparent,0);
+										Draw.Text(this,"StopTicksFromLine" + nEllipseCount,false,((int)dTicksFromLine + nBaseLineTickOffset).ToString(),1, High[0]+(nBaseLineTickOffset*TickSize),0,pBaseLineFontColor,myFont,TextAlignment.Center,Brushes.Transparent,Brushes.Transparent,0);
 									}
 									nEllipseCount++;
 									if (nEllipseCount > nMaxEllipse) nEllipseCount = 0;
@@ -444,7 +444,7 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
 										if (bDisplayRetraceEllipse)
 										{
 						
-											nTicksAre = (High[0]-DEV1[0])/TickSize;
+											dTicksFromLine = (High[0]-DEV1[0])/TickSize;
 						
 											Draw.Ellipse(this, "BasCirc" + nEllipseCount, false, 1, DEV1[0] - nEllipseTicks*TickSize, -1, DEV1[0]+nEllipseTicks*TickSize, pEllipseRetraceColor, pEllipseRetraceColor, nEllipseOpacity);
 											Draw.TriangleDown(this,"TriADown"+nEllipseCount,false,0,(High[0]+(1*TickSize)),pEllipseRetraceColor);
@@ -453,7 +453,7 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
 											{
 												Draw.Line(this,"StopBaseLine" + nEllipseCount,false,0,High[0]+(nBaseLineTickOffset*TickSize),-5,High[0]+(nBaseLineTickOffset*TickSize),pBaseLineStopColor,eBaseLineStyle,nBaseLineStopWidth);
 												if (bDisplayStopFont)
-												Draw.Text(this,"StopTicksFromLine" + nEllipseCount,false,((int)nTicksAre + nBaseLineTickOffset).ToString(),1, High[0]+(nBaseLineTickOffset*TickSize),0,pBaseLineFontColor,myFont,TextAlignment.Center,Brushes.Transparent,Brushes.Transparent,0);
+												Draw.Text(this,"StopTicksFromLine" + nEllipseCount,false,((int)dTicksFromLine + nBaseLineTickOffset).ToString(),1, High[0]+(nBaseLineTickOffset*TickSize),0,pBaseLineFontColor,myFont,TextAlignment.Center,Brushes.Transparent,Brushes.Transparent,0);
 											}
 											nEllipseCount++;
 											if (nEllipseCount > nMaxEllipse) nEllipseCount = 0;
@@ -541,7 +541,7 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
 					if (bDisplayBaseLineCloud)
 					if (BarsInProgress == 0)
 					{
-						Draw.Region(this,"BaseLineRegion", 0, CurrentBar, DEV, DEV1, eBaseLineCloudColor, eBaseLineCloudColor, nCloudOpacity);
+						Draw.Region(this,"BaseLineRegion", 0, CurrentBar, DEV, DEV1, pBaseLineCloudColor, pBaseLineCloudColor, nCloudOpacity);
 					}
 					
 					// Shows the band width in ticks. For example, DEV 101, DEV1 99 and a tick of
@@ -552,7 +552,7 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
 					
 					// Updates Dotted Lines
 				   	if(bShowSpider)
-				   	if(tChartTimeFrameInMinutes <= 5)
+				   	if(nChartTimeFrameInMinutes <= 5)
 					{
 						if (BarsInProgress == 3)
 						{
@@ -653,8 +653,8 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
 		private void PaintBarNumbers()
 		{
 			double dNumberPrice = bInvertNumbers ? High[0] + nBarOffSet * TickSize : Low[0] - nBarOffSet * TickSize;
-			Draw.Text(this, "BarNumber" + CurrentBar, false, nNumber.ToString(), 0, dNumberPrice, 0, pBarNumberColor, fBarFont, TextAlignment.Center, Brushes.Transparent, Brushes.Transparent, 0);
-			nNumber++;
+			Draw.Text(this, "BarNumber" + CurrentBar, false, nBarNumber.ToString(), 0, dNumberPrice, 0, pBarNumberColor, fBarFont, TextAlignment.Center, Brushes.Transparent, Brushes.Transparent, 0);
+			nBarNumber++;
 		}
 		#endregion
 

@@ -246,15 +246,15 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
 
                     //### Calculate entries based on ATR%Fibs###//
 
-                    //Calculate reatrace entry level for ATR%Fibs based on nEntryPercent
-                    dFibRetracePrice = Math.Abs(dZone3Price - dZone2Price) * nEntryPercent / 100;
+                    //Calculate reatrace entry level for ATR%Fibs based on dEntryPercent
+                    dFibRetracePrice = Math.Abs(dZone3Price - dZone2Price) * dEntryPercent / 100;
 
                     //If in uptrend then trace back to first line minus % of width of gap in second line and first line
                     if (nSeriesIAverageTrueRange0 == 1) // Uptrend
                     {
                         // In an uptrend the entry line is pulled below zone 3 by a share of the
                         // zone 2 to zone 3 gap. Example: zones 4512.36 and 4507.64 with
-                        // nEntryPercent 50 give 4507.64 - 2.36 = 4505.28.
+                        // dEntryPercent 50 give 4507.64 - 2.36 = 4505.28.
                         dLimitEntryLinePrice = dZone3Price - dFibRetracePrice;
                         // The stop line sits nStopInTicks ticks beyond the entry line, on the far
                         // side from the swing extreme.

@@ -357,15 +357,15 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
         private SimpleFont myFont = new SimpleFont("Arial", 16) { Size = 16, Bold = true };
 
         private bool bCandleGreen = true;
-        private int nNumber = 1;
+        private int nBarNumber = 1;
 
         private bool bCurrentFibTrendUp = true;
         private bool bLastFibTrendUp = true;
 
         private Brush pBackColor = Brushes.Green;
 
-        private int tChartTimeFrameInMinutes = 1;
-        private int tChartTimeFrameInMinutes5 = 5;
+        private int nChartTimeFrameInMinutes = 1;
+        private int nChartTimeFrameInMinutes5 = 5;
         private bool bLastColorDown = true;
         private bool bLastColorUp = true;
         private Brush pLastColorUsed = Brushes.Transparent;
@@ -398,7 +398,7 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
         //BaseLine Cloud
         private  int nBaseLineTime = 5;
         private  bool bDisplayBaseLineCloud = true;
-        private  Brush eBaseLineCloudColor = Brushes.Orchid;
+        private  Brush pBaseLineCloudColor = Brushes.Orchid;
         private  int nCloudOpacity = 20;
 
         //Scalp Colors
@@ -524,7 +524,7 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
         private Brush bContinuationRangeColor = Brushes.Orange;
         private DashStyleHelper eContinuationRangeLineStyle = DashStyleHelper.DashDot;
         private int nContinuationRangeLineWidth = 1;
-        private double nEntryPercent = 23.6;
+        private double dEntryPercent = 23.6;
         private int nEntryLineWidth = 1;
         private Brush bEntryLineColor = Brushes.Transparent;
         private DashStyleHelper eEntryLineStyle = DashStyleHelper.DashDot;

@@ -531,9 +531,9 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
 		[Display(ResourceType = typeof(NinjaTrader.Custom.Resource), Name="Fib Perent Entry", GroupName="Entry Line", Order=1)]
 		public double EntryPercent
 		{
-            get { return nEntryPercent; }
+            get { return dEntryPercent; }
             // For example, 0.5 is kept as 0.5 and -0.2 becomes 0.01.
-            set { nEntryPercent = Math.Max(.01, value); }
+            set { dEntryPercent = Math.Max(.01, value); }
         }
 		[Display(ResourceType = typeof(NinjaTrader.Custom.Resource), Name="Line Width", GroupName="Entry Line", Order=2)]
 		public int EntryLineWidth

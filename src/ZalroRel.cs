@@ -166,7 +166,7 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN{
 		private double dExtendedLinePrice2;
 		private int nCountExt;
 		private double dStdDev;
-		private double nTicksAre;
+		private double dTicksFromLine;
 		private int nEllipseCount;
 		private double dTickRangeHigh;
 		private double dTickRangeLow;
@@ -187,7 +187,7 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN{
 		private bool bSwingLowFound;
 		private DateTime x1;
 		private DateTime x2;
-		private DateTime dOriginalTime;
+		private DateTime tOriginalTime;
 		private double y1;
 		private double y2;
 		private double dOriginalYCoord;
@@ -332,35 +332,35 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN{
 				// nBaseLineTime or when bUseChartTimeFrame is set; otherwise nBaseLineTime is
 				// used. Every other bar type falls back to nBaseLineTime.
 				if (Bars.BarsPeriod.BarsPeriodType == BarsPeriodType.Day)
-					tChartTimeFrameInMinutes = 1440;
+					nChartTimeFrameInMinutes = 1440;
 				else if (Bars.BarsPeriod.BarsPeriodType == BarsPeriodType.Month)
-					tChartTimeFrameInMinutes = 1440*30;
+					nChartTimeFrameInMinutes = 1440*30;
 				else if (Bars.BarsPeriod.BarsPeriodType == BarsPeriodType.Week)
-					tChartTimeFrameInMinutes = 1440*7;
+					nChartTimeFrameInMinutes = 1440*7;
 				else if (Bars.BarsPeriod.BarsPeriodType == BarsPeriodType.Minute)
 					if (BarsPeriod.Value > nBaseLineTime && !bUseChartTimeFrame)
-						tChartTimeFrameInMinutes = BarsPeriod.Value;
+						nChartTimeFrameInMinutes = BarsPeriod.Value;
 					else if (bUseChartTimeFrame)
-						tChartTimeFrameInMinutes = BarsPeriod.Value;
+						nChartTimeFrameInMinutes = BarsPeriod.Value;
 					else
-						tChartTimeFrameInMinutes = nBaseLineTime;
+						nChartTimeFrameInMinutes = nBaseLineTime;
 				else
-					tChartTimeFrameInMinutes = nBaseLineTime;
+					nChartTimeFrameInMinutes = nBaseLineTime;
 				
 
 				
 				// The first added series (BarsInProgress 1) is the baseline time frame and the
 				// second (BarsInProgress 2) is five times it. For example, with
-				// tChartTimeFrameInMinutes = 15 the series are 15 and 75 minutes. Any series added
+				// nChartTimeFrameInMinutes = 15 the series are 15 and 75 minutes. Any series added
 				// below comes after these two, so this order fixes their BarsInProgress indexes.
-				AddDataSeries(BarsPeriodType.Minute, tChartTimeFrameInMinutes);
-				AddDataSeries(BarsPeriodType.Minute, 5 * tChartTimeFrameInMinutes);
+				AddDataSeries(BarsPeriodType.Minute, nChartTimeFrameInMinutes);
+				AddDataSeries(BarsPeriodType.Minute, 5 * nChartTimeFrameInMinutes);
 
 
 				// The 25, 50 and 150 minute series are only added for base time frames of five
 				// minutes or less. When they are added they take indexes 3 to 5, which pushes the
 				// specified time frame series below to a later index.
-				if (bShowSpider && tChartTimeFrameInMinutes <= 5)
+				if (bShowSpider && nChartTimeFrameInMinutes <= 5)
 				{
 					AddDataSeries(BarsPeriodType.Minute, 25);
 					AddDataSeries(BarsPeriodType.Minute, 50);
@@ -403,7 +403,7 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN{
 				{
 					// Series 1 and 2 are always added above, and series 3 to 5 too when the spider
 					// series are, so the series added on the next line is series 3 or 6.
-					nBarsInProgress = bShowSpider && tChartTimeFrameInMinutes <= 5 ? 6 : 3;
+					nBarsInProgress = bShowSpider && nChartTimeFrameInMinutes <= 5 ? 6 : 3;
 					AddDataSeries(BarsPeriodType.Minute, nTimeFrameInMinutes);
 				}
 				else
