@@ -44,8 +44,8 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
                 if (myAccount == null)
                     return;
 
-                Order myEntryOrder1 = null;
-                myEntryOrder1 = myAccount.CreateOrder(
+                Order myEntryOrder = null;
+                myEntryOrder = myAccount.CreateOrder(
                     Instrument,
                     OrderAction.Sell, // BUY or SELL
                     OrderType.StopMarket, // MARKET, LIMIT, STOPMARKET, or STOPLIMIT
@@ -57,10 +57,10 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
                     "Entry", // Name is always required and is what appears in your list of running Atm Strategies on the Control Center and can be retrieved within the AtmStrategyCreated handler
                     null);
                 // Start an Atm Strategy after the position is filled
-                AtmStrategy.StartAtmStrategy(AtmStrategyName, myEntryOrder1);
+                AtmStrategy.StartAtmStrategy(AtmStrategyName, myEntryOrder);
                 // The ATM strategy is started with the order before it is submitted, so the exit
                 // brackets are tied to the entry as soon as it fills.
-                myAccount.Submit(new[] { myEntryOrder1 });
+                myAccount.Submit(new[] { myEntryOrder });
             }, null);
             #endregion
             // Marking the click as handled keeps it from bubbling on to the chart trader panel.
@@ -78,10 +78,10 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
                 if (myAccount == null)
                     return;
 
-                Order myEntryOrder1 = null;
+                Order myEntryOrder = null;
                 // Buy stop at the DEV value of the current bar; the name "Entry" is shared by all
                 // six buttons.
-                myEntryOrder1 = myAccount.CreateOrder(
+                myEntryOrder = myAccount.CreateOrder(
                     Instrument,
                     OrderAction.Buy, // BUY or SELL
                     OrderType.StopMarket, // MARKET, LIMIT, STOPMARKET, or STOPLIMIT
@@ -93,8 +93,8 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
                     "Entry", // Name is always required and is what appears in your list of running Atm Strategies on the Control Center and can be retrieved within the AtmStrategyCreated handler
                     null);
                 // Start an Atm Strategy after the position is filled
-                AtmStrategy.StartAtmStrategy(AtmStrategyName1, myEntryOrder1);
-                myAccount.Submit(new[] { myEntryOrder1 });
+                AtmStrategy.StartAtmStrategy(AtmStrategyName1, myEntryOrder);
+                myAccount.Submit(new[] { myEntryOrder });
             }, null);
             #endregion
             e.Handled = true;
@@ -110,8 +110,8 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
                 if (myAccount == null)
                     return;
 
-                Order myEntryOrder1 = null;
-                myEntryOrder1 = myAccount.CreateOrder(
+                Order myEntryOrder = null;
+                myEntryOrder = myAccount.CreateOrder(
                     Instrument,
                     OrderAction.Sell, // BUY or SELL
                     OrderType.StopMarket, // MARKET, LIMIT, STOPMARKET, or STOPLIMIT
@@ -123,8 +123,8 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
                     "Entry", // Name is always required and is what appears in your list of running Atm Strategies on the Control Center and can be retrieved within the AtmStrategyCreated handler
                     null);
                 // Start an Atm Strategy after the position is filled
-                AtmStrategy.StartAtmStrategy(AtmStrategyName1, myEntryOrder1);
-                myAccount.Submit(new[] { myEntryOrder1 });
+                AtmStrategy.StartAtmStrategy(AtmStrategyName1, myEntryOrder);
+                myAccount.Submit(new[] { myEntryOrder });
             }, null);
             #endregion
             e.Handled = true;
@@ -385,7 +385,7 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
                 if (myAccount == null)
                     return;
 
-                Order myEntryOrder2 = null;
+                Order myEntryOrder = null;
 
                 // Only the selected zone option sets the price; if eZoneOption matches none of
                 // these four, dATRTradePrice keeps whatever value it had before.
@@ -409,7 +409,7 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
                     dATRTradePrice = dBreakEvenPrice;
                 }
 
-                myEntryOrder2 = myAccount.CreateOrder(
+                myEntryOrder = myAccount.CreateOrder(
                     Instrument,
                     OrderAction.Buy, // BUY or SELL
                     OrderType.StopMarket, // MARKET, LIMIT, STOPMARKET, or STOPLIMIT
@@ -421,8 +421,8 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
                     "Entry", // Name is always required and is what appears in your list of running Atm Strategies on the Control Center and can be retrieved within the AtmStrategyCreated handler
                     null);
                 // Start an Atm Strategy after the position is filled
-                AtmStrategy.StartAtmStrategy(AtmStrategyName2, myEntryOrder2);
-                myAccount.Submit(new[] { myEntryOrder2 });
+                AtmStrategy.StartAtmStrategy(AtmStrategyName2, myEntryOrder);
+                myAccount.Submit(new[] { myEntryOrder });
             }, null);
             #endregion
             e.Handled = true;
@@ -438,7 +438,7 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
                 if (myAccount == null)
                     return;
 
-                Order myEntryOrder2 = null;
+                Order myEntryOrder = null;
 
                 if (eZoneOption == eScalpTraderOptions1.ZONE1)
                 {
@@ -460,7 +460,7 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
                     dATRTradePrice = dBreakEvenPrice;
                 }
 
-                myEntryOrder2 = myAccount.CreateOrder(
+                myEntryOrder = myAccount.CreateOrder(
                     Instrument,
                     OrderAction.Sell, // BUY or SELL
                     OrderType.StopMarket, // MARKET, LIMIT, STOPMARKET, or STOPLIMIT
@@ -472,8 +472,8 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
                     "Entry", // Name is always required and is what appears in your list of running Atm Strategies on the Control Center and can be retrieved within the AtmStrategyCreated handler
                     null);
                 // Start an Atm Strategy after the position is filled
-                AtmStrategy.StartAtmStrategy(AtmStrategyName2, myEntryOrder2);
-                myAccount.Submit(new[] { myEntryOrder2 });
+                AtmStrategy.StartAtmStrategy(AtmStrategyName2, myEntryOrder);
+                myAccount.Submit(new[] { myEntryOrder });
             }, null);
             #endregion
             e.Handled = true;
@@ -530,37 +530,37 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
             // 5 the ATR pair, matching the click handlers wired below.
             buttonsArray = new Button[6];
 
-            string animatedTooltip = "";
+            string buttonLabel = "";
             for (int i = 0; i < 6; i++)
             {
                 if (i == 0)
                 {
-                    animatedTooltip = "Buy BO";
+                    buttonLabel = "Buy BO";
                 }
                 if (i == 1)
                 {
-                    animatedTooltip = "Sell BO";
+                    buttonLabel = "Sell BO";
                 }
                 if (i == 2)
                 {
-                    animatedTooltip = "Buy BL";
+                    buttonLabel = "Buy BL";
                 }
                 if (i == 3)
                 {
-                    animatedTooltip = "Sell BL";
+                    buttonLabel = "Sell BL";
                 }
                 if (i == 4)
                 {
-                    animatedTooltip = "Buy ATR";
+                    buttonLabel = "Buy ATR";
                 }
                 if (i == 5)
                 {
-                    animatedTooltip = "Sell ATR";
+                    buttonLabel = "Sell ATR";
 
                 }
                 buttonsArray[i] = new Button
                 {
-                    Content = animatedTooltip,
+                    Content = buttonLabel,
                     Height = 30,
                     Margin = new Thickness(0, 0, 0, 0),
                     Padding = new Thickness(0, 0, 0, 0),

@@ -522,7 +522,7 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN{
 			TriggerCustomEvent(o =>
 			{
 
-				Order nOrder;
+				Order myEntryOrder;
 
 				// myAccount is only set when an account named AccountName was found in DataLoaded;
 				// if none matched, no order is placed.
@@ -531,15 +531,15 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN{
 
 				// Buy stop-market entry at dHighPrice for nScalpContractsTraded contracts, day
 				// order, named "Entry"; the limit price is 0 because a stop-market order has none.
-				nOrder	= myAccount.CreateOrder(Instrument, OrderAction.Buy, OrderType.StopMarket, TimeInForce.Day, nScalpContractsTraded,
+				myEntryOrder	= myAccount.CreateOrder(Instrument, OrderAction.Buy, OrderType.StopMarket, TimeInForce.Day, nScalpContractsTraded,
 	0, dHighPrice, string.Empty, "Entry", null);
 
 				// The ATM strategy is attached to the order before it is submitted, so the named
 				// template (AtmStrategyName, default "4 Tick") manages the exits once the entry
 				// fills. Keep this ahead of Submit.
-				AtmStrategy.StartAtmStrategy(AtmStrategyName, nOrder);
+				AtmStrategy.StartAtmStrategy(AtmStrategyName, myEntryOrder);
 
-				myAccount.Submit(new[] { nOrder });
+				myAccount.Submit(new[] { myEntryOrder });
 			
 			}, null);
 			// Marks the click as handled so the routed event does not bubble further up the chart
