@@ -260,7 +260,7 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
 								dExtendedLinePrice1 = BaseLine[0];
 								tExtendedLineTime1 = Time[1];
 				
-								dExtendedLinePrice2 = BaseLine[0]+-.5*TickSize;
+								dExtendedLinePrice2 = BaseLine[0]-.5*TickSize;
 								tExtendedLineTime2 = Time[0];
 				
 								
@@ -395,7 +395,7 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
 											dTicksFromLine = (DEV[0]-Low[0])/TickSize;
 						
 											Draw.Ellipse(this, "BasCirc" + nEllipseCount, false, 1, DEV[0] - nEllipseTicks*TickSize,-1, DEV[0]+nEllipseTicks*TickSize, pEllipseRetraceColor, pEllipseRetraceColor, nEllipseOpacity);
-											Draw.TriangleUp(this,"TriAUp"+nEllipseCount,false,0,Low[0]-(1*TickSize),pEllipseRetraceColor);
+											Draw.TriangleUp(this,"TriAUp"+nEllipseCount,false,0,Low[0]-TickSize,pEllipseRetraceColor);
 						
 											if (bDisplayStop)
 											{
@@ -447,7 +447,7 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
 											dTicksFromLine = (High[0]-DEV1[0])/TickSize;
 						
 											Draw.Ellipse(this, "BasCirc" + nEllipseCount, false, 1, DEV1[0] - nEllipseTicks*TickSize, -1, DEV1[0]+nEllipseTicks*TickSize, pEllipseRetraceColor, pEllipseRetraceColor, nEllipseOpacity);
-											Draw.TriangleDown(this,"TriADown"+nEllipseCount,false,0,(High[0]+(1*TickSize)),pEllipseRetraceColor);
+											Draw.TriangleDown(this,"TriADown"+nEllipseCount,false,0,High[0]+TickSize,pEllipseRetraceColor);
 						
 											if (bDisplayStop)
 											{

@@ -8,7 +8,6 @@ using NinjaTrader.Data;
 using NinjaTrader.Gui;
 using NinjaTrader.Gui.Chart;
 using NinjaTrader.Gui.Tools;
-using Gui = NinjaTrader.Gui.Chart;
 
 using System.Linq;
 using System.Xml.Serialization;
@@ -227,9 +226,6 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
 
                     else if (nSeriesIAverageTrueRange0 == -1)
                         dSwingRangePrice = Math.Min(dSwingRangePrice, Low[0]);
-
-                    else
-                        dSwingRangePrice = dSwingRangePrice;
 
                     //### Calculate ATR Fibs ###//
                     //Calculate line 0.0
@@ -492,7 +488,7 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
 
             // The chart trader grid is found by its control name, and the first child is taken as
             // its own button grid.
-            chartTraderGrid = ((chartWindow as Gui.Chart.Chart).FindFirst("ChartWindowChartTraderControl") as Gui.Chart.ChartTrader).Content as Grid;
+            chartTraderGrid = (chartWindow.FindFirst("ChartWindowChartTraderControl") as Gui.Chart.ChartTrader).Content as Grid;
             chartTraderButtonsGrid = chartTraderGrid.Children[0] as Grid;
 
             upperButtonsGrid = new Grid();

@@ -443,7 +443,7 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN{
 				Plots[25].Width											= nSwingLineWidth;
 				Plots[26].Width											= nSwingLineWidth;
 
-				fBarFontTickRange	= new SimpleFont("Arial", nFontSize-0) { Size = nFontSize, Bold = true };
+				fBarFontTickRange	= new SimpleFont("Arial", nFontSize) { Size = nFontSize, Bold = true };
 			}
 			else if (State == State.DataLoaded)
 			{
