@@ -527,7 +527,7 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
             buttonsArray = new Button[6];
 
             string buttonLabel = "";
-            for (int i = 0; i < 6; i++)
+            for (int i = 0; i < buttonsArray.Length; i++)
             {
                 if (i == 0)
                 {
@@ -610,22 +610,14 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
             // Each handler is detached from its own button so the buttons no longer call into this
             // indicator once disposed.
             if (buttonsArray != null)
+            {
                 buttonsArray[0].Click -= Button1Click;
-
-            if (buttonsArray != null)
                 buttonsArray[1].Click -= Button2Click;
-
-            if (buttonsArray != null)
                 buttonsArray[2].Click -= Button3Click;
-
-            if (buttonsArray != null)
                 buttonsArray[3].Click -= Button4Click;
-
-            if (buttonsArray != null)
                 buttonsArray[4].Click -= Button5Click;
-
-            if (buttonsArray != null)
                 buttonsArray[5].Click -= Button6Click;
+            }
 
             RemoveWPFControls();
 
