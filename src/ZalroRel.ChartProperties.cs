@@ -130,7 +130,7 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
 			// Clamped to 0 rather than 1, so an opacity of zero is accepted and stays zero.
 			set { nBackGroundOpacity = Math.Max(0, value); }
 		}
-		#region Custom Properties
+		#region Market Hours
 
 		/// <summary>
 		/// Browsable(false) keeps this option out of the property grid even though it has a Display
@@ -168,7 +168,7 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
 			set { nTickFilterLow = Math.Max(0, value); }
 		}
 		#endregion
-		#region Custom Properties
+		#region Spider
 
 		[Display(ResourceType = typeof(Custom.Resource), Name = "Show Spider", GroupName = "Spider", Order = 1)]
 		[Browsable(false)]
@@ -178,7 +178,7 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
 			set { bShowSpider = value; }
 		}
 		#endregion
-		#region Custom Properties
+		#region Vertical Line Parameters
 
 		/// <summary>
 		/// Negative Order values place the extension options above the vertical-line options that
@@ -256,7 +256,7 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
 		}
 
 		#endregion
-		#region Custom Properties
+		#region Standard Deviation
 
 		[Display(ResourceType = typeof(Custom.Resource), Name = "Display Standard Deviation", GroupName = "Standard Deviation", Order = 0)]
 		public bool DisplayStandardDeviation

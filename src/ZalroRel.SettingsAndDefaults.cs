@@ -231,7 +231,7 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
             set 	{ nRangeSize = Math.Max(1, value); }
         }
 
-        #region Tenkan Paraemters
+        #region Tenkan Parameters
         [Browsable(false)]
         [Display(Name = "PeriodFast", Description = "Tenkan Sen (conversion line) period.  The default value 9 represents 1.5 Japanese working weeks [at 6 working days per week]. Often set to 7 in countries with 5 day work weeks.", Order = 3, GroupName = "Parameters")]
         [Range(1, int.MaxValue)]
