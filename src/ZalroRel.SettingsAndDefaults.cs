@@ -21,13 +21,6 @@ namespace NinjaTrader.NinjaScript.Indicators.OBVIVAN
     public partial class ZalroRel : Indicator
 	{
         /// <summary>
-        /// The account matches only on an exact, case-sensitive name comparison with AccountName.
-        /// </summary>
-        bool MatchesAccountName(Account a) { return a.Name == AccountName; }
-        void CreateControls() { CreateWPFControls(); }
-        void DisposeControls() { DisposeWPFControls(); }
-
-        /// <summary>
         /// The account handlers attached in DataLoaded each print one line to the output window,
         /// which DataLoaded clears for them.
         /// </summary>
